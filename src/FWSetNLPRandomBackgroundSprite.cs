@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class FWSetNLPRandomBackgroundSprite : MonoBehaviour {
+    public int backgroundSpriteCount = 1;
+
+    // Use this for initialization
+    void Start()
+    {
+        // The upper bound of Random.Range is exclusive, so the range is 1 to backgroundSpriteCount
+        // inclusive.
+        GetComponent<UISprite>().spriteName = "NLP_" + Random.Range(1, backgroundSpriteCount + 1);
+    }
+}
