@@ -1,10 +1,10 @@
 using UnityEngine;
 
 public class FWLoadLevelAtLP : FWLoadLevel {
-	private ManageGui mgi;
+	private FWManageGui mgi;
 
 	private void Awake() {
-		mgi = GameObject.Find("LevelManager").GetComponent<ManageGui>();
+		mgi = GameObject.Find("LevelManager").GetComponent<FWManageGui>();
 	}
 
 	/// <summary>

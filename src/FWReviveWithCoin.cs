@@ -6,16 +6,16 @@ using UnityEngine;
 /// </summary>
 public class FWReviveWithCoin : MonoBehaviour
 {
-    ManageLevelPlay mlp;
-    ManageGui mgi;
+    FWManageLevelPlay mlp;
+    FWManageGui mgi;
     UILabel ncl;
     int spendCount = 0;
     public int neededCoinCount = 10;
 
     void Awake()
     {
-        mlp = GameObject.Find("LevelManager").GetComponent<ManageLevelPlay>();
-        mgi = GameObject.Find("LevelManager").GetComponent<ManageGui>();
+        mlp = GameObject.Find("LevelManager").GetComponent<FWManageLevelPlay>();
+        mgi = GameObject.Find("LevelManager").GetComponent<FWManageGui>();
         ncl = transform.Find("NeededCoinLabel").GetComponent<UILabel>();
     }
 

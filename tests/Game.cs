@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Example;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the example program afresh for each test (own PlayerPrefs file, the framework's static
+/// state as at a new start) and sends it the commands a player types.
+/// </summary>
+public abstract class Game : IDisposable
+{
+	static readonly FieldInfo[] statics = typeof(FWUtilizeInformation).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+	static readonly object[] initial = statics.Select(f => f.GetValue(null)).ToArray();
+	readonly string prefsFile = Path.Combine(Path.GetTempPath(), "fw-prefs-" + Guid.NewGuid() + ".json");
+	protected List<string> Output = new List<string>();
+
+	protected Game()
+	{
+		Environment.SetEnvironmentVariable("FW_PLAYERPREFS", prefsFile);
+	}
+
+	public void Dispose() => File.Delete(prefsFile);
+
+	/// <summary>A new start of the program, with the statics as a new process has them.</summary>
+	protected void Start(bool offline = false)
+	{
+		for (int i = 0; i < statics.Length; i++)
+			statics[i].SetValue(null, initial[i] is System.Collections.IList ? Activator.CreateInstance(statics[i].FieldType) : initial[i]);
+		Output = Host.Start(offline);
+	}
+
+	/// <summary>Runs the commands; every line printed is kept in Output and no script may throw.</summary>
+	protected List<string> Do(params string[] commands)
+	{
+		var lines = new List<string>();
+		foreach (var c in commands) lines.AddRange(Host.Do(c));
+		Output.AddRange(lines);
+		Assert.Empty(Engine.Errors);
+		return lines;
+	}
+
+	/// <summary>Program start through to the title screen.</summary>
+	protected void Title(bool offline = false)
+	{
+		Start(offline);
+		Do("wait 3");
+		Assert.Equal("AppNameScene", Scene);
+	}
+
+	/// <summary>Title, then a grade button: the level starts in LevelScene.</summary>
+	protected void Level(string grade = "GradeBButton")
+	{
+		Title();
+		Do("click StartButton", "click " + grade, "wait 2");
+		Assert.Equal("LevelScene", Scene);
+	}
+
+	protected static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+	protected static GameObject Find(string name) => GameObject.Find(name);
+	protected static bool Shown(string name) => GameObject.Find(name) != null;
+	protected static string Text(string name) => GameObject.Find(name).GetComponent<UILabel>().text;
+	protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
+	protected bool Printed(string text) => Output.Any(l => l.Contains(text));
+}
