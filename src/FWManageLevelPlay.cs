@@ -20,6 +20,7 @@ public class FWManageLevelPlay : MonoBehaviour {
     protected virtual void Awake () {
         fmgi = GetComponent<FWManageGui>();
         fmgp = GetComponent<FWManageGooglePlay>();
+        FWUtilizeInformation.InitializeLevelFWInfo();
     }
 
     /// <summary>
@@ -44,11 +45,16 @@ public class FWManageLevelPlay : MonoBehaviour {
             FWUtilizeInformation.SetSystemButtonBackLevelName("AppNameScene");
 
         hintList = new List<GameObject>();
+        if(fmgi.hintPanel != null)
+            fmgi.SetInitHintButtons(FWUtilizeInformation.hintCount);
         FWUtilizeInformation.inMatch = true;
         // Game start waits until the ready view has shown; the extra 0.2 seconds lets it finish
         // before play begins.
         if(fmgi.ngoGo != null)
+        {
+            fmgi.ShowReadyLabel();
             Invoke("StartAfterReadyGo", FWUtilizeInformation.readyViewSecond+0.2f);
+        }
     }
 
     protected virtual void StartAfterReadyGo() { }

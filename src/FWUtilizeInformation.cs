@@ -187,7 +187,7 @@ public class FWUtilizeInformation {
 	/// Resets per-level counters at level start; hintCount and board size must already hold this
 	/// level's values.
 	/// </summary>
-	protected static void InitializeLevelFWInfo() {
+	public static void InitializeLevelFWInfo() {
 		beforeLevelCompleteFlag = false;
 		score = 0;
 		levelStartSecond = Time.time;

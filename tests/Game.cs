@@ -58,7 +58,7 @@ public abstract class Game : IDisposable
 	protected void Level(string grade = "GradeBButton")
 	{
 		Title();
-		Do("click StartButton", "click " + grade, "wait 2");
+		Do("click StartButton", "click " + grade);
 		Assert.Equal("LevelScene", Scene);
 	}
 
