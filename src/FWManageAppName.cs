@@ -47,18 +47,43 @@ public class FWManageAppName : MonoBehaviour {
 			FWUtilizeInformation.inMatch = false;
 		}
 
+		AndroidFacebook.OnAuthSucceeded += OnAuth;
+		AndroidFacebook.OnAuthFailed += OnAuthFailed;
+		AndroidFacebook.OnPostSucceeded += OnPost;
+		AndroidFacebook.OnPostFailed += OnPostFailed;
 	}
 
 	protected void OnDestroy() {
 		Resources.UnloadAsset(this.ta);
+		if(!SA_Singleton<AndroidFacebook>.IsDestroyed) {
+			AndroidFacebook.OnAuthSucceeded -= OnAuth;
+			AndroidFacebook.OnAuthFailed -= OnAuthFailed;
+			AndroidFacebook.OnPostSucceeded -= OnPost;
+			AndroidFacebook.OnPostFailed -= OnPostFailed;
+		}
 	}
 
-	void OnAuth() {}
+	void OnAuth() {
+		SA_Singleton<AndroidFacebook>.Instance.PostToFeed(
+			this.fshi.link, this.fshi.linkName, this.fshi.linkCaption,
+			this.fshi.linkDescription, this.fshi.picture
+		);
+	}
 	void OnAuthFailed() {}
 	void OnPost() {}
 	void OnPostFailed() {}
 
+	/// <summary>
+	/// Posts at once when the player is logged in to Facebook; otherwise logs in first and OnAuth
+	/// posts.
+	/// </summary>
 	public void PostWithAuthCheck() {
+		if(SA_Singleton<AndroidFacebook>.Instance.IsLoggedIn) {
+			OnAuth();
+		}
+		else {
+			SA_Singleton<AndroidFacebook>.Instance.Login();
+		}
 	}
 
 	public void StartShareIntentWithSubject() {
