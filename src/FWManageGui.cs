@@ -878,9 +878,15 @@ public class FWManageGui : MonoBehaviour
 			this.npmsel.gameObject.SetActive(true);
 		}
 
-		// A plus sign is always added, so a negative value would show as "+-3"; the other popups
-		// add it only for values of zero or more.
-		this.npmsel.text = "+" + pmSecond;
+		if (0 <= pmSecond)
+		{
+			this.npmsel.text = "+" + pmSecond;
+		}
+		else
+		{
+			this.npmsel.text = pmSecond.ToString();
+		}
+
 		StartCoroutine("HidePlusMinusSecond");
 	}
 	
