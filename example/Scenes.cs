@@ -25,7 +25,7 @@ namespace Example
 			Engine.RegisterScene("SectionSelectionScene", SectionSelection);
 			Engine.RegisterScene("GradeSelectionScene", GradeSelection);
 			Engine.RegisterScene("LevelSelectionScene", LevelSelection);
-			Engine.RegisterScene("LevelScene", Level);
+			Engine.RegisterScene("LevelScene", () => Level(typeof(FWShowHintPanelWithAdMovie)));
 		}
 
 		public static GameObject Obj(string name, GameObject parent, params Type[] components)
@@ -143,8 +143,11 @@ namespace Example
 			Common();
 		}
 
-		/// <summary>The level-play scene: a score game with a turn clock and the match labels.</summary>
-		static void Level()
+		/// <summary>
+		/// The level-play scene: a score game with a turn clock and the match labels; hintButton is
+		/// the script of NTHintButton.
+		/// </summary>
+		public static void Level(Type hintButton)
 		{
 			var manager = Obj("LevelManager", null, typeof(FWManageGui), typeof(FWManageLevelPlay), typeof(FWManageGooglePlay));
 			var firework = Engine.Prefab("CompleteFirework");
@@ -160,8 +163,7 @@ namespace Example
 			Label("NTStepLevelLabel", notice, "Stage ").gameObject.AddComponent<FWViewStepLevelNumber>();
 			Label("NTReadyLabel", notice, "Ready");
 			Label("NTGoLabel", notice, "Go");
-			var hint = Button("NTHintButton", notice, null, typeof(FWShowHintPanelWithAdMovie));
-			HintLabels(hint, "Hint");
+			HintLabels(Button("NTHintButton", notice, null, hintButton), "Hint");
 			Label("NTHintLeftSecondLabel", notice).gameObject.AddComponent<FWViewHintLeftSecond>();
 			HintLabels(Button("MiniHintButton", notice, null, typeof(FWUseMiniHintWithAdMovie)), "MiniHint");
 			SceneButton("HomeButton", notice, "AppNameScene", typeof(FWLoadLevelAtLP));

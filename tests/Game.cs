@@ -62,6 +62,31 @@ public abstract class Game : IDisposable
 		Assert.Equal("LevelScene", Scene);
 	}
 
+	/// <summary>Title, a grade, then back from the level: the level selection of grade 2.</summary>
+	protected void LevelSelection(int openedLevel = 1)
+	{
+		Title();
+		PlayerPrefs.SetInt("Section1Grade2OpenedLevel", openedLevel);
+		Do("click StartButton", "click GradeBButton", "key escape", "click ConfirmYesButton");
+		Assert.Equal("LevelSelectionScene", Scene);
+	}
+
+	/// <summary>A level chosen on the level selection, past its Ready/Go.</summary>
+	protected void PlayLevel(int level, int openedLevel = 1)
+	{
+		LevelSelection(openedLevel);
+		Do("click Level" + level.ToString("00") + "Button", "wait 2");
+		Assert.Equal(level, FWUtilizeInformation.loadedLevelNumber);
+	}
+
+	/// <summary>LevelScene composed with another hint button script or other result labels.</summary>
+	protected static void LevelLayout(Type hintButton, Action change = null)
+	{
+		Engine.RegisterScene("LevelScene", () => { Scenes.Level(hintButton); change?.Invoke(); });
+	}
+
+	protected static void Rename(string name, string newName) => GameObject.Find(name).name = newName;
+
 	protected static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 	protected static GameObject Find(string name) => GameObject.Find(name);
 	protected static bool Shown(string name) => GameObject.Find(name) != null;
