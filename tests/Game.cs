@@ -43,6 +43,7 @@ public abstract class Game : IDisposable
 		foreach (var c in commands) lines.AddRange(Host.Do(c));
 		Output.AddRange(lines);
 		Assert.Empty(Engine.Errors);
+		Assert.DoesNotContain(lines, l => l.StartsWith("no active") || l.StartsWith("bad command") || l.StartsWith("unknown command"));
 		return lines;
 	}
 

@@ -4,6 +4,50 @@ using Xunit;
 /// <summary>Job 19 and the three parts of a level's start: per-level reset, Ready/Go, the hint panel.</summary>
 public class LevelStartTests : Game
 {
+	static string BackTarget => Get<FWClickSystemButton>("SystemButton").backLevelName;
+
+	[Fact]
+	public void LevelStart()
+	{
+		PlayLevel(1);
+		Assert.Equal("PlayBackground", AudioController.Music);
+		Assert.Equal("LevelSelectionScene", BackTarget);
+		Assert.Equal("Stage 1-1", Text("NTStepLevelLabel"));
+		Assert.Equal(FWManageRGB.GetRGBColorFromName("LightGreen"), Get<UISprite>("NLPBackground").color);
+		Assert.Equal("NLP_2", Get<UISprite>("NLPBackground").spriteName);
+		Assert.Equal("NLP_1", Get<UISprite>("NLPRandomBackground").spriteName);
+		Assert.Equal("TLP_1", Get<tk2dTiledSprite>("TLPBackground").spriteName);
+		Assert.Equal("7", Text("NTHintLeftSecondLabel"));
+		Assert.False(Shown("NTHintButton"));
+		Do("wait 6.9");
+		Assert.Equal("1", Text("NTHintLeftSecondLabel"));
+		Do("wait 1.1");
+		Assert.False(Shown("NTHintLeftSecondLabel"));
+		Assert.True(Shown("NTHintButton"));
+	}
+
+	[Fact]
+	public void BackTargetsByFlags()
+	{
+		Title();
+		Do("click StartButton", "click RandomButton");
+		Assert.Equal("GradeSelectionScene", BackTarget);
+		foreach (var (flags, target) in new[] { (1, "StepSelectionScene"), (2, "GradeSelectionScene"), (4, "SectionSelectionScene"), (0, "AppNameScene") })
+		{
+			Title();
+			Do("click StartButton");
+			FWUtilizeInformation.isLevelSelection = false;
+			FWUtilizeInformation.isStepSelection = (flags & 1) != 0;
+			FWUtilizeInformation.isGradeSelection = (flags & 2) != 0;
+			FWUtilizeInformation.isSectionSelection = (flags & 4) != 0;
+			Do("click GradeAButton");
+			Assert.Equal(target, BackTarget);
+		}
+		LevelSelection();
+		Do("click RandomButton");
+		Assert.Equal("StepSelectionScene", BackTarget);
+	}
+
 	[Fact]
 	public void PerLevelCountersResetAtLevelStart()
 	{
