@@ -64,7 +64,7 @@ public abstract class Game : IDisposable
 	}
 
 	/// <summary>Title, a grade, then back from the level: the level selection of grade 2.</summary>
-	protected void LevelSelection(int openedLevel = 1)
+	protected void ToLevelSelection(int openedLevel = 1)
 	{
 		Title();
 		PlayerPrefs.SetInt("Section1Grade2OpenedLevel", openedLevel);
@@ -75,7 +75,7 @@ public abstract class Game : IDisposable
 	/// <summary>A level chosen on the level selection, past its Ready/Go.</summary>
 	protected void PlayLevel(int level, int openedLevel = 1)
 	{
-		LevelSelection(openedLevel);
+		ToLevelSelection(openedLevel);
 		Do("click Level" + level.ToString("00") + "Button", "wait 2");
 		Assert.Equal(level, FWUtilizeInformation.loadedLevelNumber);
 	}

@@ -43,7 +43,7 @@ public class LevelStartTests : Game
 			Do("click GradeAButton");
 			Assert.Equal(target, BackTarget);
 		}
-		LevelSelection();
+		ToLevelSelection();
 		Do("click RandomButton");
 		Assert.Equal("StepSelectionScene", BackTarget);
 	}

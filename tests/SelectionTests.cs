@@ -45,7 +45,7 @@ public class SelectionTests : Game
 		Assert.InRange(FWUtilizeInformation.loadedGradeNumber, 1, 3);
 		Assert.InRange(FWUtilizeInformation.loadedStepNumber, 1, 2);
 		Assert.InRange(FWUtilizeInformation.loadedLevelNumber, 1, 40);
-		LevelSelection();
+		ToLevelSelection();
 		Do("click RandomButton");
 		Assert.Equal(2, FWUtilizeInformation.randomLevelFlag);
 		Assert.Equal(2, FWUtilizeInformation.loadedGradeNumber);
@@ -53,9 +53,9 @@ public class SelectionTests : Game
 	}
 
 	[Fact]
-	public void LevelSelectionLocksAndSprites()
+	public void LevelSelection()
 	{
-		LevelSelection(openedLevel: 3);
+		ToLevelSelection(openedLevel: 3);
 		Do("wait 0.1");
 		Assert.Equal("7", Find("Level07Button").GetComponentInChildren<UILabel>().text);
 		Assert.False(Shown("Lock03Sprite"));
@@ -88,9 +88,9 @@ public class SelectionTests : Game
 	[Fact]
 	public void LevelPages()
 	{
-		LevelSelection(openedLevel: 25);
+		ToLevelSelection(openedLevel: 25);
 		Assert.Equal(1.125f, Find("Camera1").transform.position.x, 3);
-		LevelSelection();
+		ToLevelSelection();
 		Assert.Equal(0f, Find("Camera1").transform.position.x);
 		Do("drag LSBackground -400");
 		Assert.InRange(Find("Camera1").transform.position.x, 0.62f, 1f);
@@ -107,11 +107,11 @@ public class SelectionTests : Game
 	[Fact]
 	public void PlayALevel()
 	{
-		LevelSelection(openedLevel: 2);
+		ToLevelSelection(openedLevel: 2);
 		Do("click Level02Button");
 		Assert.Equal(2, FWUtilizeInformation.loadedLevelNumber);
 		Assert.Equal("LevelScene", Scene);
-		LevelSelection(openedLevel: 2);
+		ToLevelSelection(openedLevel: 2);
 		FWUtilizeInformation.hasOneLevelScene = false;
 		Assert.Equal(new[] { "Scene 'Section01Grade02Step01Level002Scene' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been assigned." }, Do("click Level02Button"));
 	}

@@ -1,4 +1,5 @@
 using System.Linq;
+using Example;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -40,6 +41,22 @@ public class StartTests : Game
 		Assert.Equal(2f / 1280, FWUtilizeInformation.nguiScale);
 		Assert.True(Printed("AdMob started: banner ca-app-pub-0000000000000000/1111111111, interstitial ca-app-pub-0000000000000000/2222222222"));
 		Assert.True(Printed("analytics: view InitLoadingScene") && Printed("analytics: view AppNameScene"));
+	}
+
+	[Fact]
+	public void WithoutGooglePlayTheTitleFollowsAfterTwoSeconds()
+	{
+		Start();
+		Engine.RegisterScene("InitLoadingScene", () =>
+		{
+			Scenes.Obj("InitLoadingManager", null, typeof(FWManageInitLoading));
+			Scenes.Obj("AdBanner", null, typeof(FWCustomAdMobBanner), typeof(FWNotDestroyGameObject));
+		});
+		Do("wait 2");
+		Assert.Equal("InitLoadingScene", Scene);
+		Do("wait 0.2");
+		Assert.Equal("AppNameScene", Scene);
+		Assert.False(Printed("Google Play"));
 	}
 
 	[Fact]
