@@ -127,7 +127,7 @@ namespace Example
 				else if (c is UISlider u) parts.Add("value " + u.value.ToString("0.###", CultureInfo.InvariantCulture));
 				else if (c is tk2dTiledSprite t) parts.Add("sprite " + t.spriteName);
 				else if (c is Collider b && !b.enabled) parts.Add("(not clickable)");
-				else if (c is Behaviour e && !e.enabled && !(c is MonoBehaviour m && m.GetType().Name.StartsWith("FW"))) parts.Add(c.GetType().Name + " off");
+				else if (c is Behaviour e && !e.enabled) parts.Add(c.GetType().Name + " off");
 			}
 			if (go.transform.localPosition != Vector3.zero) parts.Add("at " + go.transform.localPosition);
 			if (go.transform.eulerAngles != Vector3.zero) parts.Add("rotated " + go.transform.eulerAngles);

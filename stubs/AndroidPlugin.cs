@@ -59,7 +59,7 @@ public class GooglePlayConnection : SA_Singleton<GooglePlayConnection>
 	public static event Action ActionPlayerDisconnected;
 	public static event Action<GooglePlayConnectionResult> ActionConnectionResultReceived;
 
-	internal static void ResetState()
+	internal static new void ResetState()
 	{
 		State = GPConnectionState.STATE_DISCONNECTED;
 		ActionPlayerConnected = null;
@@ -91,7 +91,7 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
 	static readonly Dictionary<string, long> best = new Dictionary<string, long>();
 	public static event Action<GooglePlayResult> ActionScoreSubmited;
 
-	internal static void ResetState()
+	internal static new void ResetState()
 	{
 		best.Clear();
 		ActionScoreSubmited = null;

@@ -101,6 +101,6 @@ public class StartTests : Game
 		var lines = Do("click HomeButton", "wait 2");
 		Assert.Equal("AppNameScene", Scene);
 		Assert.Single(lines, "interstitial shown");
-		Assert.Empty(Do("click SectionButton", "key escape", "wait 2").Where(l => l == "interstitial shown"));
+		Assert.DoesNotContain("interstitial shown", Do("click SectionButton", "key escape", "wait 2"));
 	}
 }
