@@ -5,7 +5,6 @@ using Xunit;
 /// <summary>Job 36: banners and interstitials.</summary>
 public class AdTests : Game
 {
-	static FWManageGui Gui => Get<FWManageGui>("LevelManager");
 	static FWCustomAdMobBanner Banner => Get<FWCustomAdMobBanner>("AdBanner");
 	static string[] Banners => AndroidDevice.Describe().Where(l => l.StartsWith("ad")).ToArray();
 

@@ -88,6 +88,9 @@ public abstract class Game : IDisposable
 
 	protected static void Rename(string name, string newName) => GameObject.Find(name).name = newName;
 
+	protected static FWManageLevelPlay Play => Get<FWManageLevelPlay>("LevelManager");
+	protected static FWManageGui Gui => Get<FWManageGui>("LevelManager");
+	protected static string BackTarget => Get<FWClickSystemButton>("SystemButton").backLevelName;
 	protected static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 	protected static GameObject Find(string name) => GameObject.Find(name);
 	protected static bool Shown(string name) => GameObject.Find(name) != null;

@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>Job 19 and the three parts of a level's start: per-level reset, Ready/Go, the hint panel.</summary>
 public class LevelStartTests : Game
 {
-	static string BackTarget => Get<FWClickSystemButton>("SystemButton").backLevelName;
-
 	[Fact]
 	public void LevelStart()
 	{

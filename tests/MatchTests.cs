@@ -5,9 +5,6 @@ using Xunit;
 /// <summary>Jobs 34 and 35: the match screen and the turn timer.</summary>
 public class MatchTests : Game
 {
-	static FWManageLevelPlay Play => Get<FWManageLevelPlay>("LevelManager");
-	static FWManageGui Gui => Get<FWManageGui>("LevelManager");
-
 	[Fact]
 	public void MatchScreen()
 	{

@@ -10,7 +10,6 @@ using Xunit;
 public class PlayTests : Game
 {
 	static bool CameraInput => Find("Main Camera").GetComponent<UICamera>().enabled && Find("Main Camera").GetComponent<tk2dUICamera>().enabled;
-	static FWManageLevelPlay Play => Get<FWManageLevelPlay>("LevelManager");
 
 	static void Press(string name, bool down) => Engine.Send(Find(name), "OnPress", new object[] { down });
 

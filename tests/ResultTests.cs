@@ -7,7 +7,6 @@ using Xunit;
 public class ResultTests : Game
 {
 	const string Opened = "Section1Grade2OpenedLevel", OpenedStep = "Section1Grade2OpenedStep";
-	FWManageLevelPlay Play => Get<FWManageLevelPlay>("LevelManager");
 
 	void Complete(int score)
 	{

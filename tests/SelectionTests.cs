@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>Jobs 13 to 18: section, grade and level selection, random levels, level pages.</summary>
 public class SelectionTests : Game
 {
-	static string BackTarget => Get<FWClickSystemButton>("SystemButton").backLevelName;
-
 	[Fact]
 	public void SectionSelection()
 	{
