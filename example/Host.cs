@@ -90,10 +90,10 @@ namespace Example
 				default:
 					return new[] { "unknown command: " + string.Join(" ", w) };
 			}
-			string scene = SceneManager.GetActiveScene().name;
+			int loads = Engine.SceneLoads;
 			Engine.Step(Frame);
-			// A scene that the command loaded gets its Start too, so that it shows.
-			if (scene != SceneManager.GetActiveScene().name) Engine.Step(Frame);
+			// A scene that the command loaded, even the same one again, gets its Start too, so that it shows.
+			if (loads != Engine.SceneLoads) Engine.Step(Frame);
 			return None;
 		}
 

@@ -149,6 +149,10 @@ namespace Example
 		/// </summary>
 		public static void Level(Type hintButton)
 		{
+			// NTHintButton comes before LevelManager: its Start hides AdMoviePanel and must run
+			// before FWManageGui.Start switches the button off.
+			var notice = Obj("NoticePanel", null);
+			HintLabels(Button("NTHintButton", notice, null, hintButton), "Hint");
 			var manager = Obj("LevelManager", null, typeof(FWManageGui), typeof(FWManageLevelPlay), typeof(FWManageGooglePlay));
 			var firework = Engine.Prefab("CompleteFirework");
 			firework.AddComponent<FWDestroyParticle>();
@@ -156,14 +160,12 @@ namespace Example
 			manager.GetComponent<FWManageGui>().completeFireworkParticleTf = firework.transform;
 			Obj("TUBlockBox", null, typeof(BoxCollider));
 
-			var notice = Obj("NoticePanel", null);
 			foreach (var name in new[] { "NTScoreLabel", "NTSumScoreLabel", "NTPlusMinusScoreLabel", "NTPlusMinusSecondLabel", "NTRemainedSecondLabel",
 				"NTPlusMinusRemainedSecondLabel", "NTInputGestureCountLabel", "NTRestMoveCountLabel", "NTLevelPhaseLabel", "NTCoinCountLabel" })
 				Label(name, notice);
 			Label("NTStepLevelLabel", notice, "Stage ").gameObject.AddComponent<FWViewStepLevelNumber>();
 			Label("NTReadyLabel", notice, "Ready");
 			Label("NTGoLabel", notice, "Go");
-			HintLabels(Button("NTHintButton", notice, null, hintButton), "Hint");
 			Label("NTHintLeftSecondLabel", notice).gameObject.AddComponent<FWViewHintLeftSecond>();
 			HintLabels(Button("MiniHintButton", notice, null, typeof(FWUseMiniHintWithAdMovie)), "MiniHint");
 			SceneButton("HomeButton", notice, "AppNameScene", typeof(FWLoadLevelAtLP));

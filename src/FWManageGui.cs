@@ -557,6 +557,7 @@ public class FWManageGui : MonoBehaviour
 	public virtual void ReviveGui()
 	{
 		HideTouchBlockBox();
+		EnableMainCameraEvent();
 
 		this.rtComplete.SetActive(false);
 

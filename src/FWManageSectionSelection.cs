@@ -18,7 +18,7 @@ public class FWManageSectionSelection : MonoBehaviour {
 		FWUtilizeInformation.SetSystemButtonBackLevelName("AppNameScene");
 		// Zero level number makes the level page camera open from saved progress.
 		FWUtilizeInformation.loadedGradeNumber = 0;
-		FWUtilizeInformation.loadedStepNumber = 0;
+		if (FWUtilizeInformation.isStepSelection) FWUtilizeInformation.loadedStepNumber = 0;
 		FWUtilizeInformation.loadedLevelNumber = 0;
 		FWUtilizeInformation.randomLevelFlag = 0;
 		FWUtilizeInformation.beforeLevelCompleteFlag = true;

@@ -36,6 +36,8 @@ namespace StandIn
 		public static readonly List<Exception> Errors = new List<Exception>();
 		/// <summary>The device is offline: no connection, no ads, no log-in.</summary>
 		public static bool Offline;
+		/// <summary>How many scenes have loaded since the program started.</summary>
+		public static int SceneLoads;
 
 		/// <summary>Adds a scene to the build settings; the builder creates its objects.</summary>
 		public static void RegisterScene(string name, Action builder)
@@ -143,6 +145,7 @@ namespace StandIn
 			if (pendingScene == null) return;
 			string name = pendingScene;
 			pendingScene = null;
+			SceneLoads++;
 			foreach (var go in objects.Where(o => o.transform.parent == null && !o.persistent && !o.destroyed).ToList()) DestroyNow(go);
 			activeScene = name;
 			int first = objects.Count;
@@ -275,7 +278,7 @@ namespace StandIn
 			Print(e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
 		}
 
-		/// <summary>SendMessage: the method of that name on every behaviour of the object.</summary>
+		/// <summary>SendMessage: the method of that name on every behaviour of the object; one that returns IEnumerator starts as a coroutine.</summary>
 		public static bool Send(GameObject go, string name, object[] args)
 		{
 			bool received = false;
@@ -284,7 +287,8 @@ namespace StandIn
 				if (Find(b.GetType(), name, args.Length) != null)
 				{
 					received = true;
-					Call(b, name, args);
+					if (Find(b.GetType(), name, args.Length).ReturnType == typeof(IEnumerator)) StartRoutine(b, name, args.FirstOrDefault());
+					else Call(b, name, args);
 				}
 			}
 			return received;

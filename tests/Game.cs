@@ -90,6 +90,7 @@ public abstract class Game : IDisposable
 
 	protected static FWManageLevelPlay Play => Get<FWManageLevelPlay>("LevelManager");
 	protected static FWManageGui Gui => Get<FWManageGui>("LevelManager");
+	protected static bool CameraInput => Get<UICamera>("Main Camera").enabled && Get<tk2dUICamera>("Main Camera").enabled;
 	protected static string BackTarget => Get<FWClickSystemButton>("SystemButton").backLevelName;
 	protected static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 	protected static GameObject Find(string name) => GameObject.Find(name);

@@ -45,7 +45,7 @@ public class MatchTests : Game
 		FWUtilizeInformation.turnSecond = 3;
 		Do("wait 2", "send LevelManager InitTurnTime");
 		Assert.Equal("3", Text("NTRemainedSecondLabel"));
-		Play.StartCoroutine("CheckTurnTime");
+		Do("send LevelManager CheckTurnTime");
 		var lines = Do("wait 1");
 		Assert.Equal("2", Text("NTRemainedSecondLabel"));
 		Assert.Contains("sound Countdown", lines);
@@ -54,7 +54,7 @@ public class MatchTests : Game
 		Assert.Equal(3, Output.Count(l => l == "sound Countdown"));
 		FWUtilizeInformation.turnSecond = 30;
 		Do("send LevelManager InitTurnTime");
-		Play.StartCoroutine("CheckTurnTime");
+		Do("send LevelManager CheckTurnTime");
 		Do("wait 1", "send LevelManager TieLevel", "wait 3");
 		Assert.Equal("29", Text("NTRemainedSecondLabel"));
 	}

@@ -9,8 +9,6 @@ using Xunit;
 /// <summary>Jobs 24 and 27 to 32: pause, the scene button in play, hints and mini hints.</summary>
 public class PlayTests : Game
 {
-	static bool CameraInput => Find("Main Camera").GetComponent<UICamera>().enabled && Find("Main Camera").GetComponent<tk2dUICamera>().enabled;
-
 	static void Press(string name, bool down) => Engine.Send(Find(name), "OnPress", new object[] { down });
 
 	[Fact]
@@ -48,9 +46,11 @@ public class PlayTests : Game
 	[Fact]
 	public void HintPanelWithAdMovie()
 	{
-		Level();
+		Title();
 		PlayerPrefs.SetInt("HintCount", 2);
-		Do("wait 10");
+		Do("click StartButton", "click GradeBButton", "wait 2");
+		Assert.False(Shown("AdMoviePanel"));
+		Do("wait 8");
 		Assert.Equal("2", Text("HintCountLabel"));
 		Assert.False(Shown("AdMoviePanel") || Shown("HintLeftMinuteLabel"));
 		Do("click NTHintButton", "click HintCloseButton");
@@ -75,16 +75,16 @@ public class PlayTests : Game
 	[Fact]
 	public void HintRechargeFromTheSavedLastHintTime()
 	{
-		Level();
+		Title();
 		PlayerPrefs.SetInt("HintCount", 0);
 		PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddSeconds(-150).ToBinary().ToString());
-		Do("wait 10");
+		Do("click StartButton", "click GradeBButton", "wait 10");
 		Assert.InRange(Text("HintLeftMinuteLabel"), "2:28", "2:30");
 		Assert.False(Shown("HintCountLabel"));
-		Level();
+		Title();
 		PlayerPrefs.SetInt("HintCount", 0);
 		PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddMinutes(-61).ToBinary().ToString());
-		Do("wait 10");
+		Do("click StartButton", "click GradeBButton", "wait 10");
 		Assert.Equal(1, PlayerPrefs.GetInt("HintCount"));
 		Assert.False(Shown("HintLeftMinuteLabel"));
 	}
@@ -115,7 +115,9 @@ public class PlayTests : Game
 		Title();
 		LevelLayout(typeof(FWUseHintWithAdMovie));
 		PlayerPrefs.SetInt("HintCount", 2);
-		Do("click StartButton", "click GradeAButton", "wait 10", "click NTHintButton", "click NTHintButton");
+		Do("click StartButton", "click GradeAButton", "wait 10");
+		Assert.False(Shown("AdMoviePanel"));
+		Do("click NTHintButton", "click NTHintButton");
 		Assert.True(FWUtilizeInformation.useHint);
 		Assert.False(Shown("HintPanel"));
 		Assert.Equal(1, PlayerPrefs.GetInt("HintCount"));

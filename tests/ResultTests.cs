@@ -141,7 +141,7 @@ public class ResultTests : Game
 		Assert.Equal(new Vector3(-165, -360, 0), Find("RTReviveButton").transform.localPosition);
 		Do("click RTReviveButton");
 		Assert.False(Shown("ResultPanel"));
-		Assert.True(Shown("NoticePanel") && Shown("BehindGameBoardPanel"));
+		Assert.True(Shown("NoticePanel") && Shown("BehindGameBoardPanel") && CameraInput);
 		Assert.Equal(15, PlayerPrefs.GetInt("CoinCount"));
 		Assert.Equal("PlayBackground", AudioController.Music);
 		Assert.False(FWUtilizeInformation.beforeLevelCompleteFlag);
@@ -155,7 +155,8 @@ public class ResultTests : Game
 	{
 		PlayLevel(1);
 		Complete(10);
-		Do("click RTNextButton", "wait 2");
+		Do("click RTNextButton");
+		Assert.Equal("Stage 1-2", Text("NTStepLevelLabel"));
 		Assert.Equal(2, FWUtilizeInformation.loadedLevelNumber);
 		Assert.Equal("LevelScene", Scene);
 		PlayLevel(40, openedLevel: 40);

@@ -12,10 +12,16 @@ public class SelectionTests : Game
 		FWUtilizeInformation.randomLevelFlag = 2;
 		Do("click SectionButton");
 		Assert.Equal("SectionSelectionScene", Scene);
-		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { FWUtilizeInformation.loadedGradeNumber, FWUtilizeInformation.loadedStepNumber, FWUtilizeInformation.loadedLevelNumber, FWUtilizeInformation.randomLevelFlag });
+		Assert.Equal(new[] { 0, 1, 0, 0 }, new[] { FWUtilizeInformation.loadedGradeNumber, FWUtilizeInformation.loadedStepNumber, FWUtilizeInformation.loadedLevelNumber, FWUtilizeInformation.randomLevelFlag });
 		Assert.True(FWUtilizeInformation.beforeLevelCompleteFlag);
 		Do("key escape");
 		Assert.Equal("AppNameScene", Scene);
+		Do("click OfflineButton");
+		Assert.Equal("Stage 1-0", Text("NTStepLevelLabel"));
+		Title();
+		FWUtilizeInformation.isStepSelection = true;
+		Do("click SectionButton");
+		Assert.Equal(0, FWUtilizeInformation.loadedStepNumber);
 	}
 
 	[Fact]
