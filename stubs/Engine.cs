@@ -284,10 +284,11 @@ namespace StandIn
 			bool received = false;
 			foreach (var b in go.components.OfType<MonoBehaviour>().ToList())
 			{
-				if (Find(b.GetType(), name, args.Length) != null)
+				var m = Find(b.GetType(), name, args.Length);
+				if (m != null)
 				{
 					received = true;
-					if (Find(b.GetType(), name, args.Length).ReturnType == typeof(IEnumerator)) StartRoutine(b, name, args.FirstOrDefault());
+					if (m.ReturnType == typeof(IEnumerator)) StartRoutine(b, name, args.FirstOrDefault());
 					else Call(b, name, args);
 				}
 			}

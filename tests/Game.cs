@@ -55,10 +55,11 @@ public abstract class Game : IDisposable
 		Assert.Equal("AppNameScene", Scene);
 	}
 
-	/// <summary>Title, then a grade button: the level starts in LevelScene.</summary>
-	protected void Level(string grade = "GradeBButton")
+	/// <summary>Title, then a grade button: the level starts in LevelScene. before runs on the title, ahead of the level's Start.</summary>
+	protected void Level(string grade = "GradeBButton", Action before = null)
 	{
 		Title();
+		before?.Invoke();
 		Do("click StartButton", "click " + grade);
 		Assert.Equal("LevelScene", Scene);
 	}

@@ -49,10 +49,11 @@ public class LevelStartTests : Game
 	[Fact]
 	public void PerLevelCountersResetAtLevelStart()
 	{
-		Title();
-		FWUtilizeInformation.score = 50;
-		FWUtilizeInformation.mistakeCount = 4;
-		Do("click StartButton", "click GradeBButton");
+		Level(before: () =>
+		{
+			FWUtilizeInformation.score = 50;
+			FWUtilizeInformation.mistakeCount = 4;
+		});
 		Assert.Equal(0, FWUtilizeInformation.score);
 		Assert.Equal(0, FWUtilizeInformation.mistakeCount);
 		Assert.Equal(new[] { false, false, false }, FWUtilizeInformation.hintViewList);

@@ -46,9 +46,8 @@ public class PlayTests : Game
 	[Fact]
 	public void HintPanelWithAdMovie()
 	{
-		Title();
-		PlayerPrefs.SetInt("HintCount", 2);
-		Do("click StartButton", "click GradeBButton", "wait 2");
+		Level(before: () => PlayerPrefs.SetInt("HintCount", 2));
+		Do("wait 2");
 		Assert.False(Shown("AdMoviePanel"));
 		Do("wait 8");
 		Assert.Equal("2", Text("HintCountLabel"));
@@ -75,16 +74,20 @@ public class PlayTests : Game
 	[Fact]
 	public void HintRechargeFromTheSavedLastHintTime()
 	{
-		Title();
-		PlayerPrefs.SetInt("HintCount", 0);
-		PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddSeconds(-150).ToBinary().ToString());
-		Do("click StartButton", "click GradeBButton", "wait 10");
+		Level(before: () =>
+		{
+			PlayerPrefs.SetInt("HintCount", 0);
+			PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddSeconds(-150).ToBinary().ToString());
+		});
+		Do("wait 10");
 		Assert.InRange(Text("HintLeftMinuteLabel"), "2:28", "2:30");
 		Assert.False(Shown("HintCountLabel"));
-		Title();
-		PlayerPrefs.SetInt("HintCount", 0);
-		PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddMinutes(-61).ToBinary().ToString());
-		Do("click StartButton", "click GradeBButton", "wait 10");
+		Level(before: () =>
+		{
+			PlayerPrefs.SetInt("HintCount", 0);
+			PlayerPrefs.SetString("LastHintTime", DateTime.Now.AddMinutes(-61).ToBinary().ToString());
+		});
+		Do("wait 10");
 		Assert.Equal(1, PlayerPrefs.GetInt("HintCount"));
 		Assert.False(Shown("HintLeftMinuteLabel"));
 	}
@@ -92,10 +95,12 @@ public class PlayTests : Game
 	[Fact]
 	public void HintPanelWithHintCount()
 	{
-		Title();
-		LevelLayout(typeof(FWShowHintPanelWithHintCount));
-		PlayerPrefs.SetInt("HintCount", 1);
-		Do("click StartButton", "click GradeAButton", "wait 10");
+		Level("GradeAButton", () =>
+		{
+			LevelLayout(typeof(FWShowHintPanelWithHintCount));
+			PlayerPrefs.SetInt("HintCount", 1);
+		});
+		Do("wait 10");
 		Assert.Equal("1", Text("HintCountLabel"));
 		Do("click NTHintButton");
 		Assert.True(Shown("HintPanel"));
@@ -112,10 +117,12 @@ public class PlayTests : Game
 	[Fact]
 	public void UseHintWithAdMovie()
 	{
-		Title();
-		LevelLayout(typeof(FWUseHintWithAdMovie));
-		PlayerPrefs.SetInt("HintCount", 2);
-		Do("click StartButton", "click GradeAButton", "wait 10");
+		Level("GradeAButton", () =>
+		{
+			LevelLayout(typeof(FWUseHintWithAdMovie));
+			PlayerPrefs.SetInt("HintCount", 2);
+		});
+		Do("wait 10");
 		Assert.False(Shown("AdMoviePanel"));
 		Do("click NTHintButton", "click NTHintButton");
 		Assert.True(FWUtilizeInformation.useHint);
