@@ -588,6 +588,12 @@ public class FWManageGui : MonoBehaviour
 	/// </summary>
 	private void ProcessCommonResultView(string pmSound)
 	{
+		if (null != this.confirmPanel)
+		{
+			HideConfirmPanel();
+			FWUtilizeInformation.useConfirmLevelQuit = false;
+		}
+
 		AssingResultBanner();
 
 		AudioController.Play(pmSound);
@@ -608,12 +614,6 @@ public class FWManageGui : MonoBehaviour
 			}
 		}
 
-		if (null != this.confirmPanel)
-		{
-			HideConfirmPanel();
-			FWUtilizeInformation.useConfirmLevelQuit = false;
-		}
-
 		// Win and lose totals are shown only when isOnOffline is not 0.
 		if (FWUtilizeInformation.isOnOffline != 0)
 		{
@@ -624,12 +624,11 @@ public class FWManageGui : MonoBehaviour
 	public virtual void ViewRTWinLoseCount()
 	{
 		UILabel rwcl = GameObject.Find("RTWinCountLabel").GetComponent<UILabel>();
-		// Appends to whatever text the label already holds, so calling this twice without
-		// resetting the label repeats the number.
-		rwcl.text = rwcl.text + FWUtilizeInformation.winCount;
+		// Puts the count after the label's own text, in place of the count an earlier result put there.
+		rwcl.text = rwcl.text.TrimEnd("0123456789".ToCharArray()) + FWUtilizeInformation.winCount;
 
 		UILabel rlcl = GameObject.Find("RTLoseCountLabel").GetComponent<UILabel>();
-		rlcl.text = rlcl.text + FWUtilizeInformation.loseCount;
+		rlcl.text = rlcl.text.TrimEnd("0123456789".ToCharArray()) + FWUtilizeInformation.loseCount;
 	}
 
 	public void HideRTAgainButton()

@@ -253,8 +253,11 @@ public class FWManageLevelPlay : MonoBehaviour {
                         + "Grade" + FWUtilizeInformation.loadedGradeNumber + "OpenedStep")
                         == FWUtilizeInformation.loadedStepNumber)
                 {
-                    // Every fifth level cleared adds one hint, up to a cap of 7.
+                    // Every fifth level cleared for the first time adds one hint, up to a cap of 7.
                     if (FWUtilizeInformation.loadedLevelNumber % 5 == 0 &&
+                        PlayerPrefs.GetInt("Section" + FWUtilizeInformation.loadedSectionNumber
+                        + "Grade" + FWUtilizeInformation.loadedGradeNumber + "OpenedLevel")
+                        == FWUtilizeInformation.loadedLevelNumber &&
                         PlayerPrefs.GetInt("HintCount") < 7)
                     {                        
                         PlayerPrefs.SetInt("HintCount", PlayerPrefs.GetInt("HintCount") + 1);
