@@ -2,7 +2,7 @@ using System.Linq;
 using StandIn;
 using Xunit;
 
-/// <summary>Job 36: banners and interstitials.</summary>
+/// <summary>Banners and interstitials.</summary>
 public class AdTests : Game
 {
 	static FWCustomAdMobBanner Banner => Get<FWCustomAdMobBanner>("AdBanner");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 37: colour names.</summary>
+/// <summary>Colour names.</summary>
 public class ColorTests
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 20: the counters on screen and their popups.</summary>
+/// <summary>The counters on screen and their popups.</summary>
 public class CounterTests : Game
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 19 and the three parts of a level's start: per-level reset, Ready/Go, the hint panel.</summary>
+/// <summary>The three parts of a level's start: per-level reset, Ready/Go, the hint panel.</summary>
 public class LevelStartTests : Game
 {
 	[Fact]

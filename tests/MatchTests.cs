@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 34 and 35: the match screen and the turn timer.</summary>
+/// <summary>The match screen and the turn timer.</summary>
 public class MatchTests : Game
 {
 	[Fact]

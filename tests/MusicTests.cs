@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 38: one background track at a time, only when MusicOnOff is 1.</summary>
+/// <summary>One background track at a time, only when MusicOnOff is 1.</summary>
 public class MusicTests : Game
 {
 	[Fact]

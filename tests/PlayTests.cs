@@ -6,7 +6,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 24 and 27 to 32: pause, the scene button in play, hints and mini hints.</summary>
+/// <summary>Pause, the scene button in play, hints and mini hints.</summary>
 public class PlayTests : Game
 {
 	static void Press(string name, bool down) => Engine.Send(Find(name), "OnPress", new object[] { down });

@@ -3,7 +3,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 21 to 23, 25, 26 and 33: the end of a level, its results and what follows.</summary>
+/// <summary>The end of a level, its results and what follows.</summary>
 public class ResultTests : Game
 {
 	const string Opened = "Section1Grade2OpenedLevel", OpenedStep = "Section1Grade2OpenedStep";

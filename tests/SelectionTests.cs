@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 to 18: section, grade and level selection, random levels, level pages.</summary>
+/// <summary>Section, grade and level selection, random levels, level pages.</summary>
 public class SelectionTests : Game
 {
 	[Fact]

@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: boot, settings and first run, the title screen.</summary>
+/// <summary>Boot, settings and first run, the title screen.</summary>
 public class StartTests : Game
 {
 	[Fact]

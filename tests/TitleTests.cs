@@ -5,7 +5,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 to 12: what the title screen's buttons and options do.</summary>
+/// <summary>What the title screen's buttons and options do.</summary>
 public class TitleTests : Game
 {
 	const string Feed = "Facebook feed post: Block Puzzle | A puzzle a day | Slide the blocks and clear every level. | https://example.com/blockpuzzle | picture https://example.com/blockpuzzle/icon.png";
