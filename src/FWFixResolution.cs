@@ -12,8 +12,8 @@ public class FWFixResolution : MonoBehaviour {
 		
 		float width, height;
 		
-		// Orientation value 0 uses a 9:16 ratio, any other 16:9, keeping the screen width.
-		if((int)FWUtilizeInformation.screenOrientation == 0) {	// 가로로 긴 모습
+		// HORIZON uses a 9:16 ratio, any other 16:9, keeping the screen width.
+		if(FWUtilizeInformation.screenOrientation == ScreenOrientationEnum.HORIZON) {	// 가로로 긴 모습
 			width = 9.0f;
 			height = 16.0f;
 		}

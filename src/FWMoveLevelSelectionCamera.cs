@@ -25,8 +25,8 @@ public class FWMoveLevelSelectionCamera : MonoBehaviour {
 	protected virtual void InitPagePosition() {
 		int pPage = 0;
 		
-		// Orientation value 0 snaps at speed 6, any other at 12.
-		if((int)FWUtilizeInformation.screenOrientation == 0) {	// 가로로 긴 모습
+		// HORIZON snaps at speed 6, any other at 12.
+		if(FWUtilizeInformation.screenOrientation == ScreenOrientationEnum.HORIZON) {	// 가로로 긴 모습
 			moveRevision = 6;
 		}
 		else {

@@ -11,7 +11,7 @@ public class FWSetRevisionValue : MonoBehaviour {
 		float w;
 		float h;
 		// HORIZON takes a 9:16 width-to-height ratio; any other orientation takes 16:9.
-		if (FWUtilizeInformation.screenOrientation == (ScreenOrientationEnum.HORIZON)) {
+		if (FWUtilizeInformation.screenOrientation == ScreenOrientationEnum.HORIZON) {
 			w = 9;
 			h = 16;
 		} else {
