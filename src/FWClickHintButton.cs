@@ -11,7 +11,7 @@ public class FWClickHintButton : MonoBehaviour
 		fmlp = GameObject.Find("LevelManager").GetComponent<FWManageLevelPlay>();
 		// The object's name must end in a digit from 1 to 9, or int.Parse throws. For example,
 		// "Hint3" gives index 2.
-		hintIndex = int.Parse(base.gameObject.name.Substring(base.gameObject.name.Length - 1, 1)) - 1;
+		hintIndex = int.Parse(gameObject.name.Substring(gameObject.name.Length - 1, 1)) - 1;
 	}
 
 	private void OnEnable()
@@ -19,11 +19,11 @@ public class FWClickHintButton : MonoBehaviour
 		// An entry that is true in hintViewList shows the button gray.
 		if (FWUtilizeInformation.hintViewList[hintIndex])
 		{
-			base.gameObject.GetComponent<UISprite>().color = Color.gray;
+			gameObject.GetComponent<UISprite>().color = Color.gray;
 		}
 		else
 		{
-			base.gameObject.GetComponent<UISprite>().color = Color.white;
+			gameObject.GetComponent<UISprite>().color = Color.white;
 		}
 	}
 
@@ -32,7 +32,7 @@ public class FWClickHintButton : MonoBehaviour
 		// Buttons past the configured hint count are hidden.
 		if (hintIndex >= FWUtilizeInformation.hintCount)
 		{
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 

@@ -14,6 +14,6 @@ public class FWDestroyObjectAfterTime : MonoBehaviour
 	{
 		// The delay is read once, here. Changing viewSecond after Start has no effect.
 		yield return new WaitForSeconds(viewSecond);
-		Object.Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 }

@@ -24,11 +24,11 @@ public class FWDestroyParticle : MonoBehaviour
 				// watched again.
 				if (OnlyDeactivate)
 				{
-					base.gameObject.SetActive(false);
+					gameObject.SetActive(false);
 				}
 				else
 				{
-					Object.Destroy(base.gameObject);
+					Destroy(gameObject);
 				}
 				break;
 			}

@@ -8,7 +8,7 @@ public class FWLoadNextLevel : MonoBehaviour
 		// In ordered play the button is hidden on the last level.
 		if (FWUtilizeInformation.randomLevelFlag == 0 && FWUtilizeInformation.loadedLevelNumber == FWUtilizeInformation.maxLevelNumber)
 		{
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 

@@ -8,7 +8,7 @@ public class FWLoadTestBeforeLevel : MonoBehaviour
 		// There is no earlier level than 1, so the button is hidden there.
 		if (FWUtilizeInformation.loadedLevelNumber == 1)
 		{
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 

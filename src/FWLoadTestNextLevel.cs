@@ -8,7 +8,7 @@ public class FWLoadTestNextLevel : MonoBehaviour
 		// Hidden on the last level. Unlike FWLoadNextLevel, this ignores randomLevelFlag.
 		if (FWUtilizeInformation.loadedLevelNumber == FWUtilizeInformation.maxLevelNumber)
 		{
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 

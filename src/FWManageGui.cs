@@ -231,8 +231,8 @@ public class FWManageGui : MonoBehaviour
 
 		// Either camera component may be absent; the enable and disable methods check each for
 		// null.
-		this.mtkuc = Camera.main.GetComponent(typeof(tk2dUICamera)) as tk2dUICamera;
-		this.muic = Camera.main.GetComponent(typeof(UICamera)) as UICamera;
+		this.mtkuc = Camera.main.GetComponent<tk2dUICamera>();
+		this.muic = Camera.main.GetComponent<UICamera>();
 	}
 
 	protected virtual void Start()

@@ -134,7 +134,6 @@ namespace UnityEngine
 		internal Component Copy() => (Component)MemberwiseClone();
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
 		public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
