@@ -25,10 +25,10 @@ public class FWManageInitLoading : MonoBehaviour
 	protected virtual void Start()
 	{
 		taFW = Resources.Load<TextAsset>("GameInfo/FWInfo");
-		FWInfo fWInfo = JsonConvert.DeserializeObject<FWInfo>(taFW.text);
+		FWInfo fwInfo = JsonConvert.DeserializeObject<FWInfo>(taFW.text);
 		// Must run before the code below, which reads equalGameBoardWidthHeight, maxSectionNumber
 		// and maxGradeNumber from the statics.
-		fWInfo.ShiftStaticValue();
+		fwInfo.ShiftStaticValue();
 		// Each key is written only when missing, so a player's saved choice survives later
 		// launches. Music and sound start out on.
 		if (!PlayerPrefs.HasKey("MusicOnOff"))
@@ -55,7 +55,7 @@ public class FWManageInitLoading : MonoBehaviour
 		}
 		if (!PlayerPrefs.HasKey("GameBoardWidth"))
 		{
-			PlayerPrefs.SetInt("GameBoardWidth", fWInfo.defaultGameBoardWidth);
+			PlayerPrefs.SetInt("GameBoardWidth", fwInfo.defaultGameBoardWidth);
 		}
 		FWUtilizeInformation.gameBoardWidth = PlayerPrefs.GetInt("GameBoardWidth");
 		// When width and height are tied, height is read from the width key and GameBoardHeight is
@@ -68,13 +68,13 @@ public class FWManageInitLoading : MonoBehaviour
 		{
 			if (!PlayerPrefs.HasKey("GameBoardHeight"))
 			{
-				PlayerPrefs.SetInt("GameBoardHeight", fWInfo.defaultGameBoardHeight);
+				PlayerPrefs.SetInt("GameBoardHeight", fwInfo.defaultGameBoardHeight);
 			}
 			FWUtilizeInformation.gameBoardHeight = PlayerPrefs.GetInt("GameBoardHeight");
 		}
 		if (!PlayerPrefs.HasKey("GameType"))
 		{
-			PlayerPrefs.SetInt("GameType", fWInfo.defaultGameType);
+			PlayerPrefs.SetInt("GameType", fwInfo.defaultGameType);
 		}
 		FWUtilizeInformation.gameType = PlayerPrefs.GetInt("GameType");
 		if (!PlayerPrefs.HasKey("BlockType"))
@@ -84,17 +84,17 @@ public class FWManageInitLoading : MonoBehaviour
 		FWUtilizeInformation.blockType = PlayerPrefs.GetInt("BlockType");
 		if (!PlayerPrefs.HasKey("BlockColor"))
 		{
-			PlayerPrefs.SetInt("BlockColor", fWInfo.defaultBlockColor);
+			PlayerPrefs.SetInt("BlockColor", fwInfo.defaultBlockColor);
 		}
 		FWUtilizeInformation.blockColor = PlayerPrefs.GetInt("BlockColor");
 		if (!PlayerPrefs.HasKey("BlockCount"))
 		{
-			PlayerPrefs.SetInt("BlockCount", fWInfo.defaultBlockCount);
+			PlayerPrefs.SetInt("BlockCount", fwInfo.defaultBlockCount);
 		}
 		FWUtilizeInformation.blockCount = PlayerPrefs.GetInt("BlockCount");
 		if (!PlayerPrefs.HasKey("ItemOnOff"))
 		{
-			PlayerPrefs.SetInt("ItemOnOff", fWInfo.defaultUseItem ? 1 : 0);
+			PlayerPrefs.SetInt("ItemOnOff", fwInfo.defaultUseItem ? 1 : 0);
 		}
 		if (PlayerPrefs.GetInt("ItemOnOff") == 1)
 		{
@@ -106,7 +106,7 @@ public class FWManageInitLoading : MonoBehaviour
 		}
 		if (!PlayerPrefs.HasKey("VibrationOnOff"))
 		{
-			PlayerPrefs.SetInt("VibrationOnOff", fWInfo.defaultUseVibration ? 1 : 0);
+			PlayerPrefs.SetInt("VibrationOnOff", fwInfo.defaultUseVibration ? 1 : 0);
 		}
 		if (PlayerPrefs.GetInt("VibrationOnOff") == 1)
 		{
@@ -123,17 +123,17 @@ public class FWManageInitLoading : MonoBehaviour
 		FWUtilizeInformation.levelDifficulty = PlayerPrefs.GetInt("LevelDifficulty");
 		if (!PlayerPrefs.HasKey("InputType"))
 		{
-			PlayerPrefs.SetInt("InputType", fWInfo.defaultInputType);
+			PlayerPrefs.SetInt("InputType", fwInfo.defaultInputType);
 		}
 		FWUtilizeInformation.inputType = PlayerPrefs.GetInt("InputType");
 		if (!PlayerPrefs.HasKey("CameraSize"))
 		{
-			PlayerPrefs.SetInt("CameraSize", fWInfo.defaultCameraSize);
+			PlayerPrefs.SetInt("CameraSize", fwInfo.defaultCameraSize);
 		}
 		FWUtilizeInformation.cameraSize = PlayerPrefs.GetInt("CameraSize");
 		if (!PlayerPrefs.HasKey("CameraSpeed"))
 		{
-			PlayerPrefs.SetInt("CameraSpeed", fWInfo.defaultCameraSpeed);
+			PlayerPrefs.SetInt("CameraSpeed", fwInfo.defaultCameraSpeed);
 		}
 		FWUtilizeInformation.cameraSpeed = PlayerPrefs.GetInt("CameraSpeed");
 		// Levels are 1-based and arrays 0-based. Keys look like "Section2Grade3OpenedStep". On
@@ -154,7 +154,7 @@ public class FWManageInitLoading : MonoBehaviour
 		}
 		if (!PlayerPrefs.HasKey("MarkColor"))
 		{
-			PlayerPrefs.SetInt("MarkColor", fWInfo.defaultMarkColor);
+			PlayerPrefs.SetInt("MarkColor", fwInfo.defaultMarkColor);
 		}
 		if (!PlayerPrefs.HasKey("OnlineWin"))
 		{
@@ -198,9 +198,9 @@ public class FWManageInitLoading : MonoBehaviour
 			PlayerPrefs.SetString("LastHintTime", "0");
 		}
 		taStan = Resources.Load<TextAsset>("GameInfo/StanInfo");
-		Dictionary<string, string> dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(taStan.text);
+		Dictionary<string, string> stanValueDic = JsonConvert.DeserializeObject<Dictionary<string, string>>(taStan.text);
 		// The banner gets the string map read from the StanInfo text asset.
-		fcamb.Init(dictionary);
+		fcamb.Init(stanValueDic);
 		// This script loads AppNameScene itself, after 2 seconds, only when this object has no
 		// FWConnectGooglePlay component.
 		if (fcgp == null)
